@@ -268,10 +268,10 @@ namespace Lordetra.UserRecord
             output.rank = RANK.Noob;
             // Upper bounds for each rank, in RANK order from Noob. Below 75 is Noob and below 86
             // is Chicken. Exactly 100 falls below 200, which gives Kagae.
-            float[] gradeVlaue = new float[6] { 75, 86, 91, 97, 100, 200 };
-            for (int i = 0; i < gradeVlaue.Length; i++)
+            float[] gradeValue = new float[6] { 75, 86, 91, 97, 100, 200 };
+            for (int i = 0; i < gradeValue.Length; i++)
             {
-                if(output.noteScore.rate < gradeVlaue[i])
+                if(output.noteScore.rate < gradeValue[i])
                 {
                     // The loop index is cast straight to RANK, so these thresholds must stay in
                     // the enum's order.
